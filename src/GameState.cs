@@ -1,0 +1,7 @@
+public enum GameState
+{
+	MENU,
+	MAP,
+	SET,
+	EXIT
+}
