@@ -158,8 +158,8 @@ public class MapManagerR
 			((MapR)maps[i]).setActive(true);
 		}
 	}	
-	// 设置所有map的exe rref
-	public void setMapsRref(GameObject[] mapsO)
+	// 设置所有map的exe pref
+	public void setMapsPref(GameObject[] mapsO)
 	{
 		// Maps are paired by position, so mapsO must not be longer than maps.
 		for (int i =0 ;i<mapsO.Length;i++){			

@@ -114,7 +114,7 @@ public class Tests
 		maps.SetCurMapIndex (0);
 		Assert.Throws<ArgumentOutOfRangeException> (() => maps.GetCurMap ());
 		GameObject map = new GameObject ("map") { tag = "MAP" }, other = new GameObject ("other");
-		maps.setMapsRref (new [] { map, other });
+		maps.setMapsPref (new [] { map, other });
 		Assert.Same (other, maps.GetMapByIndex (1).pref);
 		maps.ClearAllMaps ();
 		Assert.DoesNotContain (map, GameObject.live);
