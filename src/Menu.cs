@@ -82,7 +82,7 @@ public class Menu : MonoBehaviour
 		case "Game2":
 			break;
 		case "FreeCoins":
-			UnityAds.unityads.ShowRewordAds();
+			UnityAds.unityads.ShowRewardAds();
 			break;
 		default:
 			break;

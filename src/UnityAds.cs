@@ -11,7 +11,7 @@ public class UnityAds : MonoBehaviour
 		unityads = this;
 	}
 
-	public void ShowRewordAds ()
+	public void ShowRewardAds ()
 	{
 		ShowOptions options = new ShowOptions ();
 		options.resultCallback = HandleShowResult;
