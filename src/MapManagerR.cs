@@ -4,7 +4,7 @@ using UnityEngine;
 public class MapManagerR 
 {
 	private GameResR gameRes ;
-	private int curMapIndex1 = 3;
+	private int curMapIndexValue = 3;
 	public MapR curUnlockMap;
 	public ArrayList maps = new ArrayList();
 	
@@ -36,10 +36,10 @@ public class MapManagerR
 	{
 		get
 		{
-			return curMapIndex1;
+			return curMapIndexValue;
 		}
 		set{
-			curMapIndex1 = value;
+			curMapIndexValue = value;
 		}
 	}
 	// 设置当前地图索引
