@@ -140,7 +140,7 @@ public class MapManagerR
 		GameObject[] goes = GameObject.FindGameObjectsWithTag("MAP");
 		foreach (GameObject go in goes)
 		{
-			GameObject.Destroy(go.gameObject);
+			GameObject.Destroy(go);
 		}
 	}
 	

@@ -36,7 +36,6 @@ namespace UnityEngine
 		}
 
 		public bool activeInHierarchy { get { return activeSelf && (parent == null || parent.activeInHierarchy); } }
-		public GameObject gameObject { get { return this; } }
 
 		public void SetActive (bool value)
 		{
